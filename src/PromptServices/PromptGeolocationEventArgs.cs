@@ -21,7 +21,7 @@ namespace CyneRex.EventArguments.PromptServices
                 // Blank parts become 0. Numbers use the invariant culture, so "1.5" works but
                 // "1,5" throws FormatException. Example: "55.7;37.6" sets only the first two
                 // fields and leaves the rest at 0.
-                var current = string.IsNullOrWhiteSpace(values[i]) ? 0 : Convert.ToDouble(values[i], CultureInfo.InvariantCulture);
+                var current = string.IsNullOrWhiteSpace(values[i]) ? 0 : double.Parse(values[i], NumberStyles.Float, CultureInfo.InvariantCulture);
                 switch (i)
                 {
                     case 0:
