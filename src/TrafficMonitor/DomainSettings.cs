@@ -60,20 +60,20 @@ namespace CyneRex.EventArguments.TrafficMonitor
         /// "example.com" matches "a.example.com" but not "badexample.com". Any exception, such as a
         /// null argument, gives false.
         /// </summary>
-        public static bool CheckSubDomain(string url, string domain)
+        public static bool CheckSubDomain(string host, string domain)
         {
             try
             {
-                var partsUrl = url.Split(new[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                var partsHost = host.Split(new[] { "." }, StringSplitOptions.RemoveEmptyEntries);
                 var partsDomain = domain.Split(new[] { "." }, StringSplitOptions.RemoveEmptyEntries);
                 // A longer domain can never be a suffix of a shorter host.
-                if (partsDomain.Length > partsUrl.Length) return false;
+                if (partsDomain.Length > partsHost.Length) return false;
                 // Example: host "a.b.example.com" (4 labels) with domain "example.com" (2) gives
                 // offset 2.
-                var offset = partsUrl.Length - partsDomain.Length;
+                var offset = partsHost.Length - partsDomain.Length;
                 for (var i = partsDomain.Length - 1; i >= 0; i--)
                 {
-                    if (!partsDomain[i].Equals(partsUrl[i + offset], StringComparison.OrdinalIgnoreCase)) return false;
+                    if (!partsDomain[i].Equals(partsHost[i + offset], StringComparison.OrdinalIgnoreCase)) return false;
                 }
 
                 return true;
