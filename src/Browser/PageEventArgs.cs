@@ -50,7 +50,6 @@ namespace CyneRex.EventArguments.Browser
             Id = id;
             Status = status;
             EventType = PageEventType.None;
-            this.Url = null;
         }
 
         public PageEventArgs(int id, PageEventType eventType)
@@ -106,8 +105,6 @@ namespace CyneRex.EventArguments.Browser
 
                     throw new ArgumentOutOfRangeException("eventType", eventType, null);
             }
-
-            this.Url = null;
         }
 
         [DataMember]
